@@ -48,7 +48,7 @@ def call(data):
                 days, ticks = struct.unpack('<iI', data[i:i + size])
                 value = str(datetime(1900, 1, 1) + timedelta(days, ticks / 300))
         i += size
-        if not flags & 2:
+        if not flags & 2:  # else a C# null, sent as "default": left out, so the call is refused
             args[key] = value
     try:
         with lock, db:
