@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds and starts the site; runs the given command and stops, or stays up until Ctrl-C.
+# Builds and starts the site; runs the given command, or stays up until Ctrl-C.
 set -e
 cd "$(dirname "$0")"
 dotnet build src

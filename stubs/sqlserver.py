@@ -20,11 +20,6 @@ def done(status, count=0):
     return struct.pack('<BHHQ', 0xFE, status, 0, count)
 
 
-def error(msg):
-    body = struct.pack('<iBBH', 50000, 1, 16, len(msg)) + msg.encode('utf-16le') + struct.pack('<BBi', 0, 0, 0)
-    return struct.pack('<BH', 0xAA, len(body)) + body + done(2)
-
-
 def call(data):
     i = struct.unpack_from('<I', data)[0]
     n = struct.unpack_from('<H', data, i)[0]
@@ -48,15 +43,10 @@ def call(data):
                 days, ticks = struct.unpack('<iI', data[i:i + size])
                 value = str(datetime(1900, 1, 1) + timedelta(days, ticks / 300))
         i += size
-        if not flags & 2:  # else a C# null, sent as "default": left out, so the call is refused
+        if not flags & 2:  # else a null: left out, so the call fails
             args[key] = value
-    try:
-        with lock, db:
-            return done(0x10, db.execute(procs[name], args).rowcount)
-    except KeyError:
-        return error('Could not find stored procedure ' + name)
-    except sqlite3.Error as e:
-        return error(str(e))
+    with lock, db:
+        return done(0x10, db.execute(procs[name], args).rowcount)
 
 
 class Connection(socketserver.StreamRequestHandler):
