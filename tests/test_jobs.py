@@ -1,4 +1,4 @@
-import re, sqlite3, struct, requests
+import glob, re, sqlite3, struct, pytest, requests
 
 URL = 'http://127.0.0.1:8080/Default.aspx'
 FIELDS = dict(FirstName='Ann', MiddleName='', LastName='Lee', Email='a@x.org', Phone='5', Qualification='BSc',
@@ -31,6 +31,9 @@ def test_add_learner():
 
 def test_add_partner():
     assert saved('UserImages/' + add('Partner', {'image': ('logo.bmp', PHOTO)})['LogoPath']) == PHOTO
+    with pytest.raises(requests.HTTPError):
+        add('Partner', {'image': ('logo.pdf', b'%PDF')})
+    assert not glob.glob('src/UserImages/*.pdf')
 
 
 def test_add_endorsor():

@@ -20,6 +20,10 @@ namespace BAL
             spath = HttpContext.Current.Server.MapPath("~/UserImages/");
             sfilename = fl.PostedFile.FileName;
             sextension = Path.GetExtension(sfilename);
+            if (Array.IndexOf(".jpg .jpeg .png .gif .bmp".Split(' '), sextension.ToLower()) < 0)
+            {
+                throw new ArgumentException("Not an image");
+            }
             sguid = Convert.ToString(Guid.NewGuid());
             sguid = sguid.Replace("-", "");
             sBackendFileName = sguid + sextension;
@@ -28,9 +32,11 @@ namespace BAL
             sthumbpath = spath + "t_" + sguid + sextension;
             // thumb nail image
 
-            System.Drawing.Image imgrreview = System.Drawing.Image.FromFile(sfileserverpath);
-            System.Drawing.Image gr = new System.Drawing.Bitmap(imgrreview, 160, 120);
-            gr.Save(sthumbpath, imgrreview.RawFormat);
+            using (System.Drawing.Image imgrreview = System.Drawing.Image.FromFile(sfileserverpath))
+            using (System.Drawing.Image gr = new System.Drawing.Bitmap(imgrreview, 160, 120))
+            {
+                gr.Save(sthumbpath, imgrreview.RawFormat);
+            }
             return sBackendFileName;
 
         }
@@ -46,6 +52,10 @@ namespace BAL
              spath = HttpContext.Current.Server.MapPath("~/UserDocs/");
             sfilename = fl.PostedFile.FileName;
             sextension = Path.GetExtension(sfilename);
+            if (sextension != "" && Array.IndexOf(".pdf .doc .docx .txt .jpg .jpeg .png".Split(' '), sextension.ToLower()) < 0)
+            {
+                throw new ArgumentException("Not a document");
+            }
             sguid = Convert.ToString(Guid.NewGuid());
             sguid = sguid.Replace("-", "");
             sBackendFileName = sguid + sextension;
