@@ -32,10 +32,10 @@ namespace BAL
             sthumbpath = spath + "t_" + sguid + sextension;
             // thumb nail image
 
-            using (System.Drawing.Image imgrreview = System.Drawing.Image.FromFile(sfileserverpath))
-            using (System.Drawing.Image gr = new System.Drawing.Bitmap(imgrreview, 160, 120))
+            using (System.Drawing.Image img = System.Drawing.Image.FromFile(sfileserverpath))
+            using (System.Drawing.Image thumb = new System.Drawing.Bitmap(img, 160, 120))
             {
-                gr.Save(sthumbpath, imgrreview.RawFormat);
+                thumb.Save(sthumbpath, img.RawFormat);
             }
             return sBackendFileName;
 
